@@ -57,11 +57,12 @@ namespace JalreLor
                     // and the method returns false.
                     deadlineday = (int)expiredContractsDataSet.ContractSetting.Rows[0][expiredContractsDataSet.ContractSetting.DeadlineDayColumn];
                 }
-                // With deadlineday 10 and today 1 March, deadline is 11 March; the value is not
-                // passed to any query here.
+                // With deadlineday 10 and today 1 March, deadline is 11 March; an open contract
+                // ending by then counts.
                 DateTime deadline = DateTime.Today.AddDays(deadlineday);
-                // Filled without testing its row count, so Contract rows never decide the result.
-                this.contractTableAdapter.Fill(expiredContractsDataSet.Contract, DateTime.Today, 0);
+                this.contractTableAdapter.Fill(expiredContractsDataSet.Contract, deadline, 0);
+                if (expiredContractsDataSet.Contract.Rows.Count > 0)
+                    return true;
                 contractInvoicingTableAdapter.Fill(expiredContractsDataSet.ContractInvoicing, 0, DateTime.Today);
                 if (expiredContractsDataSet.ContractInvoicing.Rows.Count > 0)
                     return true;

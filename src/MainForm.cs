@@ -47,6 +47,7 @@ namespace JalreLor
 
                 StreamReader sr = new StreamReader(pPath);
                 string txtName = sr.ReadToEnd();
+                sr.Close();
                 try
                 {
                     // The file is read here only for the connection and the open-at-start choice.
@@ -300,8 +301,10 @@ namespace JalreLor
             base.OnShown(e);
 
             this.trayIcon.Visible = true;
-            this.Visible = false;
+            // Removed from the taskbar before hiding: under Mono, changing ShowInTaskbar maps the
+            // window again.
             this.ShowInTaskbar = false;
+            this.Visible = false;
         }
 
         protected override void OnLoad(EventArgs e)
@@ -658,7 +661,7 @@ namespace JalreLor
         /// file with an associated program. A failure shows a warning instead of ending the tray
         /// application.
         /// </summary>
-        private void StartProgram(String programPath)
+        internal static void StartProgram(String programPath)
         {
             try
             {
@@ -666,7 +669,7 @@ namespace JalreLor
             }
             catch (Exception ex)
             {
-                CMessageBox.Warning(this, "Programindítási hiba!", ex.Message);
+                CMessageBox.Warning(null, "Programindítási hiba!", ex.Message);
             }
         }
 
