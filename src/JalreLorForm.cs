@@ -50,13 +50,9 @@ namespace JalreLor
             string pPath = Path.GetDirectoryName(Application.ExecutablePath) + @"\Path.xml";
             if (File.Exists(pPath))
             {
-                StreamReader sr = new StreamReader(pPath);
-                string txtName = sr.ReadToEnd();
-                sr.Close();
-
                 try
                 {
-                    PluginParam.ReadXml(jalreLorFormDataSet, txtName);
+                    PluginParam.ReadXml(jalreLorFormDataSet, File.ReadAllText(pPath));
 
                     if (jalreLorFormDataSet.ProgramPath.Rows.Count > 0)
                     {

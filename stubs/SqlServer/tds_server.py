@@ -4,7 +4,7 @@
 It listens on 127.0.0.1 at the given port (0: a free one) and keeps its data in the given SQLite
 file. It speaks only what SqlClient uses against the suite's database: pre-login (no encryption),
 login (any login; the database named in it), SQL batches, and RPC sp_executesql with int, bit,
-float, nvarchar and datetime parameters. Every statement runs on SQLite with its parameters bound;
+nvarchar and datetime parameters. Every statement runs on SQLite with its parameters bound;
 the answer is its result set (int, float, text and null values) or an error that SqlClient raises
 as SqlException.
 
@@ -68,7 +68,7 @@ class Reader:
 def read_value(r):
     """One RPC parameter value after its TYPE_INFO."""
     kind = r.unpack("B")
-    if kind in (0x26, 0x68, 0x6D, 0x6F):  # int, bit, float, datetime (nullable forms)
+    if kind in (0x26, 0x68, 0x6F):  # int, bit, datetime (nullable forms)
         r.unpack("B")
         size = r.unpack("B")
         raw = r.take(size)
@@ -78,25 +78,14 @@ def read_value(r):
             return int.from_bytes(raw, "little", signed=True)
         if kind == 0x68:
             return raw[0]
-        if kind == 0x6D:
-            return struct.unpack("<d" if size == 8 else "<f", raw)[0]
         days, ticks = struct.unpack("<iI", raw)
         moment = EPOCH + datetime.timedelta(days=days, milliseconds=ticks * 10 // 3)
         return moment.isoformat(" ", "milliseconds")
-    if kind in (0xE7, 0xEF):  # nvarchar, nchar
-        max_size = r.unpack("<H")
+    if kind == 0xE7:  # nvarchar
+        r.unpack("<H")
         r.take(5)
-        if max_size != 0xFFFF:
-            size = r.unpack("<H")
-            return None if size == 0xFFFF else r.take(size).decode("utf-16-le")
-        if r.unpack("<Q") == 0xFFFFFFFFFFFFFFFF:
-            return None
-        parts = []
-        while True:
-            size = r.unpack("<I")
-            if size == 0:
-                return b"".join(parts).decode("utf-16-le")
-            parts.append(r.take(size))
+        size = r.unpack("<H")
+        return None if size == 0xFFFF else r.take(size).decode("utf-16-le")
     raise ValueError("parameter type 0x%02X is not supported" % kind)
 
 
@@ -157,8 +146,6 @@ class Session(socketserver.BaseRequestHandler):
                     self.send(self.run(r.text((len(data) - r.pos) // 2), {}, 0xFD))
                 elif kind == 0x03:
                     self.rpc(data)
-                elif kind == 0x06:
-                    self.send(done(0xFD, 0x0020))
         finally:
             self.db.close()
 
