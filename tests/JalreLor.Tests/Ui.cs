@@ -5,9 +5,6 @@ using System.Windows.Forms;
 
 using JalreLor;
 
-using Xunit;
-
-
 namespace JalreLor.Tests
 {
     /// <summary>
