@@ -127,9 +127,17 @@ namespace JalreLor
                 }
                 catch (Exception ex)
                 {
-                    // A malformed file is reported here. The earlier read in MainForm_Load drops
-                    // the same error silently.
+                    // A malformed file is reported here, and the defaults apply as for an empty
+                    // one. The earlier read in MainForm_Load drops the same error silently.
                     CMessageBox.Warning(this, ex.Message);
+
+                    row = this.jalreLorFormDataSet.ProgramPath.NewProgramPathRow();
+
+                    row.IsOpenTray = true;
+                    row.IsVisibleMenu = false;
+                    row.IsRightClickMenu = false;
+
+                    jalreLorFormDataSet.ProgramPath.AddProgramPathRow(row);
                 }
             }
             
@@ -179,20 +187,20 @@ namespace JalreLor
                     trayMenu.MenuItems["smsMenuItem"].Enabled = !row.IsSmsCenterNull();
                     trayMenu.MenuItems["backupMenuItem"].Enabled = !row.IsBackupDatasetNull();
 
-                    // Separator 2 is hidden only in this exact case: IsVisibleMenu off, message,
-                    // db creator and admin unset, and backup and SMS both set.
+                    // Separator 2 is hidden only when IsVisibleMenu is off and message, db creator,
+                    // admin, backup and SMS are all unset, so no two separators stand together.
                     if (!row.IsVisibleMenu &&
                         row.IsMessageCenterNull() &&
                         row.IsDbCreatorNull() &&
                         row.IsAdminNull() &&
-                        !row.IsBackupDatasetNull() &&
-                        !row.IsSmsCenterNull())
+                        row.IsBackupDatasetNull() &&
+                        row.IsSmsCenterNull())
                     {
                         trayMenu.MenuItems["seprateMenuItem2"].Visible = false;
                     }
 
-                    // Separator 3 is hidden only when IsVisibleMenu is off, registry is the only
-                    // module set in this group, and all the others are unset.
+                    // Separator 3 is hidden only when IsVisibleMenu is off and every module of
+                    // this group is unset.
                     if (!row.IsVisibleMenu &&
                         row.IsContractRegistryNull() &&
                         row.IsLeasingNull() &&
@@ -203,7 +211,7 @@ namespace JalreLor
                         row.IsSalesNull() &&
                         row.IsTaskManagerNull() &&
                         row.IsPartnerNull() &&
-                        !row.IsRegistryNull() &&
+                        row.IsRegistryNull() &&
                         row.IsVehicleNull() &&
                         row.IsQuestionnaireNull())
                     {

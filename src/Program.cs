@@ -34,9 +34,11 @@ namespace JalreLor
             }
             catch
             {
-                // Created already owned, so later starts find the name and stop.
-                mx = new Mutex(true, "JalreLor");
-                return true;
+                // Created already owned, so later starts find the name and stop. A start that
+                // comes here at the same moment as another one finds the name taken and stops.
+                bool createdNew;
+                mx = new Mutex(true, "JalreLor", out createdNew);
+                return createdNew;
             }
 
             return false;

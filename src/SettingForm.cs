@@ -82,7 +82,8 @@ namespace JalreLor
 
         /// <summary>
         /// Makes sure exactly one ProgramPath row exists before the editors are filled. A missing
-        /// file or an empty table both get a new row with the tray opening at startup.
+        /// file, one that cannot be read or an empty table all get a new row with the tray opening at
+        /// startup.
         /// </summary>
         private void SettingForm_Load(object sender, EventArgs e)
         {
@@ -110,8 +111,12 @@ namespace JalreLor
                 catch (Exception ex)
                 {
                     // A file that cannot be read as XML only raises a warning; the dialog still
-                    // opens.
+                    // opens, with a new row in place of whatever part of the file was read.
                     CMessageBox.Warning(this, ex.Message);
+                    jalreLorFormDataSet.ProgramPath.Clear();
+                    row = jalreLorFormDataSet.ProgramPath.NewProgramPathRow();
+                    row.IsOpenTray = true;
+                    jalreLorFormDataSet.ProgramPath.AddProgramPathRow(row);
                 }
             }
             else
@@ -536,8 +541,8 @@ namespace JalreLor
         }
 
         /// <summary>
-        /// Tries the typed server and catalog right away. The shared LorlaliaConnection is replaced
-        /// before Open, so it keeps the new connection even when opening fails. Any exception,
+        /// Tries the typed server and catalog right away on a connection of its own, so the shared
+        /// LorlaliaConnection stays as it is until the settings are accepted. Any exception,
         /// including one from building the connection string, shows the same failure message.
         /// </summary>
         private void ConnectionTestBtn_Click(object sender, EventArgs e)
@@ -547,8 +552,8 @@ namespace JalreLor
                 var con = new ConnectionConfig();
                 con.ServerName = serverEdit.Value.ToString();
                 con.CatalogName = catalogEdit.Value.ToString();
-                LorlaliaConnection.Connection = con.GetConnectionString();
-                LorlaliaConnection.Connection.Open();
+                using (var connection = con.GetConnectionString())
+                    connection.Open();
                 CMessageBox.Success(this, "Adatbázis azonosítás sikeres!");
             }
             catch

@@ -94,6 +94,22 @@ namespace JalreLor.Tests
         }
 
         [Fact]
+        public void AFileThatIsNoXml_WarnsAndTheDialogSavesTheDefaultsInItsPlace()
+        {
+            File.WriteAllText(PathXml, "<JalreLorFormDataSet><ProgramPath><ContractRegistry>/bin/true</ContractRegistry></ProgramPath><ProgramPath>");
+            var dialog = new SettingForm();
+            string[] warning = OnMessageBox();
+            dialog.Show();
+
+            Assert.NotNull(warning[1]);
+            Assert.True(Get<CheckBox>(dialog, "IsOpenCheckBox").Checked);
+            ((Button)dialog.AcceptButton).PerformClick();
+
+            var saved = ReadPathXml();
+            Assert.True(saved.IsOpenTray && saved.IsContractRegistryNull());
+        }
+
+        [Fact]
         public void KapcsolatTesztelese_TellsWhetherTheServerAnswers()
         {
             var dialog = new SettingForm();

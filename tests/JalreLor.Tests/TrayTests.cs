@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -82,7 +83,7 @@ namespace JalreLor.Tests
         }
 
         [Fact]
-        public void Start_SetsTheConnectionFromPathXml_AndOpensTheMainWindowWhenAsked()
+        public void Start_SetsTheConnectionFromPathXml_AndOpensTheMainWindowWhenAsked_AFileThatIsNoXmlWarns()
         {
             WritePathXml(row => { row.ServerName = "127.0.0.1,14330"; row.DatabaseName = "Lorlalia"; });
             StartTray().Dispose();
@@ -97,6 +98,15 @@ namespace JalreLor.Tests
 
             Assert.Null(LorlaliaConnection.Connection);
             Assert.Single(MainWindows());
+
+            // A file cut off while it was written: a warning, then the tray runs on the defaults.
+            File.WriteAllText(PathXml, "<JalreLorFormDataSet><ProgramPath><Registry>/bin/true");
+            string[] warning = OnMessageBox();
+            var tray = StartTray();
+
+            Assert.NotNull(warning[1]);
+            Assert.False(tray.IsDisposed);
+            Assert.False(Item(tray, "registryMenuItem").Visible);
         }
 
         [Fact]
@@ -141,15 +151,15 @@ namespace JalreLor.Tests
             // Right-click menu off: no module item, whatever paths are set.
             Assert.Equal("", shown());
 
-            // Inactive items hidden: separator 3 goes when the registry is the only one of its group.
+            // Inactive items hidden: separator 2 goes when none of its group has a path.
             WritePathXml(row => { row.IsRightClickMenu = true; row.Registry = "/bin/true"; });
             Call(tray, "LoadProgramPath");
-            Assert.Equal("registryMenuItem seprateMenuItem2", shown());
+            Assert.Equal("registryMenuItem seprateMenuItem3", shown());
 
-            // Separator 2 goes when backup and SMS are the only ones of theirs.
+            // Separator 3 goes when none of its group has a path.
             WritePathXml(row => { row.IsRightClickMenu = true; row.BackupDataset = "/bin/true"; row.SmsCenter = "/bin/true"; });
             Call(tray, "LoadProgramPath");
-            Assert.Equal("smsMenuItem backupMenuItem seprateMenuItem3", shown());
+            Assert.Equal("smsMenuItem backupMenuItem seprateMenuItem2", shown());
 
             // Inactive items visible: all stay, only those with a path enabled.
             WritePathXml(row => { row.IsRightClickMenu = true; row.IsVisibleMenu = true; row.ContractRegistry = "/bin/true"; });
