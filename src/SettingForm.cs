@@ -489,11 +489,7 @@ namespace JalreLor
             VehiclePathEdit.Value = ProgramPath();
         }
 
-        /// <summary>
-        /// Hooked to TaskPathTextEdit's lookup and fills the task manager path, despite the
-        /// handler's name.
-        /// </summary>
-        private void PartnerPathTextEdit_EditLookup(object sender, EventArgs e)
+        private void TaskPathTextEdit_EditLookup(object sender, EventArgs e)
         {
             TaskPathTextEdit.Value = ProgramPath();
         }
@@ -743,7 +739,7 @@ namespace JalreLor
             this.TaskPathTextEdit.Name = "TaskPathTextEdit";
             this.TaskPathTextEdit.Size = new System.Drawing.Size(364, 21);
             this.TaskPathTextEdit.TabIndex = 29;
-            this.TaskPathTextEdit.EditLookup += new System.EventHandler(this.PartnerPathTextEdit_EditLookup);
+            this.TaskPathTextEdit.EditLookup += new System.EventHandler(this.TaskPathTextEdit_EditLookup);
             // 
             // TaskPathLabel
             // 
