@@ -68,8 +68,8 @@ namespace JalreLor
         private Button ConnectionTestBtn;
         private TextEdit serverEdit;
         private TextEdit catalogEdit;
-        private Label label2;
-        private Label label3;
+        private Label serverLabel;
+        private Label catalogLabel;
         private Label backupDatabaseLabel;
         private TextEdit BackupPathTextEdit;
         private TextEdit SalesPathTextEdit;
@@ -627,8 +627,8 @@ namespace JalreLor
             this.ConnectionTestBtn = new System.Windows.Forms.Button();
             this.serverEdit = new Cobra.Custom.TextEdit();
             this.catalogEdit = new Cobra.Custom.TextEdit();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.serverLabel = new System.Windows.Forms.Label();
+            this.catalogLabel = new System.Windows.Forms.Label();
             this.FunctionPanel.SuspendLayout();
             this.DataPanel.SuspendLayout();
             this.ButtonsPanel.SuspendLayout();
@@ -1109,8 +1109,8 @@ namespace JalreLor
             this.DatabaseGroupBox.Controls.Add(this.ConnectionTestBtn);
             this.DatabaseGroupBox.Controls.Add(this.serverEdit);
             this.DatabaseGroupBox.Controls.Add(this.catalogEdit);
-            this.DatabaseGroupBox.Controls.Add(this.label2);
-            this.DatabaseGroupBox.Controls.Add(this.label3);
+            this.DatabaseGroupBox.Controls.Add(this.serverLabel);
+            this.DatabaseGroupBox.Controls.Add(this.catalogLabel);
             this.DatabaseGroupBox.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.DatabaseGroupBox.Location = new System.Drawing.Point(6, 428);
             this.DatabaseGroupBox.Name = "DatabaseGroupBox";
@@ -1152,25 +1152,25 @@ namespace JalreLor
             this.catalogEdit.TabIndex = 9;
             this.baseToolTip.SetToolTip(this.catalogEdit, "A szerverben regisztrált adatbázis neve,\r\npl. CobraConto");
             // 
-            // label2
+            // serverLabel
             // 
-            this.label2.AutoSize = true;
-            this.label2.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.label2.Location = new System.Drawing.Point(5, 20);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(54, 13);
-            this.label2.TabIndex = 6;
-            this.label2.Text = "Szerver:*";
+            this.serverLabel.AutoSize = true;
+            this.serverLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.serverLabel.Location = new System.Drawing.Point(5, 20);
+            this.serverLabel.Name = "serverLabel";
+            this.serverLabel.Size = new System.Drawing.Size(54, 13);
+            this.serverLabel.TabIndex = 6;
+            this.serverLabel.Text = "Szerver:*";
             // 
-            // label3
+            // catalogLabel
             // 
-            this.label3.AutoSize = true;
-            this.label3.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.label3.Location = new System.Drawing.Point(314, 20);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(64, 13);
-            this.label3.TabIndex = 8;
-            this.label3.Text = "Adatbázis:*";
+            this.catalogLabel.AutoSize = true;
+            this.catalogLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.catalogLabel.Location = new System.Drawing.Point(314, 20);
+            this.catalogLabel.Name = "catalogLabel";
+            this.catalogLabel.Size = new System.Drawing.Size(64, 13);
+            this.catalogLabel.TabIndex = 8;
+            this.catalogLabel.Text = "Adatbázis:*";
             // 
             // SettingForm
             // 
