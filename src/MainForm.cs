@@ -46,14 +46,14 @@ namespace JalreLor
             {
 
                 StreamReader sr = new StreamReader(pPath);
-                string txtName = sr.ReadToEnd();
+                string xml = sr.ReadToEnd();
                 sr.Close();
                 try
                 {
                     // The file is read here only for the connection and the open-at-start choice.
                     // Any error is swallowed so startup goes on, and LoadProgramPath reads the
                     // file again for the menu.
-                    PluginParam.ReadXml(jalreLorFormDataSet, txtName);
+                    PluginParam.ReadXml(jalreLorFormDataSet, xml);
 
                     if (jalreLorFormDataSet.ProgramPath.Rows.Count > 0)
                     {
@@ -103,12 +103,12 @@ namespace JalreLor
             if (File.Exists(pPath))
             {
                 StreamReader sr = new StreamReader(pPath);
-                string txtName = sr.ReadToEnd();
+                string xml = sr.ReadToEnd();
                 sr.Close();
 
                 try
                 {
-                    PluginParam.ReadXml(jalreLorFormDataSet, txtName);
+                    PluginParam.ReadXml(jalreLorFormDataSet, xml);
 
                     // If the file holds no row, defaults are used: open the window at start, and
                     // no right-click module menu.
