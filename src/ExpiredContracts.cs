@@ -24,8 +24,7 @@ namespace JalreLor
         {
             if (LorlaliaConnection.Connection == null)
                 return false;
-            SqlConnection sqlConnection = new SqlConnection();
-            sqlConnection = LorlaliaConnection.Connection;
+            SqlConnection sqlConnection = LorlaliaConnection.Connection;
             try
             {
                 sqlConnection.Open();
@@ -67,7 +66,7 @@ namespace JalreLor
                 if (expiredContractsDataSet.ContractInvoicing.Rows.Count > 0)
                     return true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
 
             }

@@ -19,10 +19,8 @@ namespace JalreLor
         {
             if (LorlaliaConnection.Connection == null)
                 return false;
-            // The new SqlConnection is replaced on the next line, so every call opens and closes
-            // the shared LorlaliaConnection.Connection object itself.
-            SqlConnection sqlConnection = new SqlConnection();
-            sqlConnection = LorlaliaConnection.Connection;
+            // Every call opens and closes the shared LorlaliaConnection.Connection object itself.
+            SqlConnection sqlConnection = LorlaliaConnection.Connection;
             try
             {
                 sqlConnection.Open();
@@ -33,7 +31,7 @@ namespace JalreLor
                 if (expiredPartnerDataSet.PartnerTodo.Rows.Count > 0)
                     return true;
             }
-            catch(Exception e)
+            catch(Exception)
             {
                 
             }
