@@ -3,8 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
-using JalreLor;
-
 namespace JalreLor.Tests
 {
     /// <summary>
